@@ -126,6 +126,13 @@ namespace KsMapEditor
             get { return m_pMapLayerData; }
         }
         /// <summary>
+        /// 最後にクリックしたマップのセル
+        /// </summary>
+        public Point SelectCell
+        {
+            get { return new Point(m_x1 / m_pMapLayerData.GridSize.Width, m_y1 / m_pMapLayerData.GridSize.Height); }
+        }
+        /// <summary>
         /// プラグインを読みこむ
         /// </summary>
         private void LoadPlugins()

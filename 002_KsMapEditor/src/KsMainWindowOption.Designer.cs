@@ -202,6 +202,7 @@ namespace KsMapEditor
             this.button1.Size = new System.Drawing.Size(121, 23);
             this.button1.TabIndex = 3;
             this.button1.UseVisualStyleBackColor = false;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // label7
             // 
