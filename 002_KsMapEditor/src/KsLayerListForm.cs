@@ -173,7 +173,7 @@ namespace KsMapEditor
         public void SelectLayer(KsMapLayerData pLayer)
         {
             m_bUpdate = true;
-            LayerCheckedListBox.SelectedIndex = LayerCheckedListBox.Items.IndexOf(pLayer);
+            LayerCheckedListBox.SelectedIndex = (pLayer == null) ? -1 : LayerCheckedListBox.Items.IndexOf(pLayer);
             m_bUpdate = false;
         }
 

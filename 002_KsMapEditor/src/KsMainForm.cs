@@ -41,6 +41,11 @@ namespace KsMapEditor
         /// </summary>
         private ksSELECT_ACTION m_eAction = ksSELECT_ACTION.NONE;
         /// <summary>
+        /// 開く・保存ダイアログのエディタ自身のファイルの種類の数(これより後ろはプラグインの種類)
+        /// </summary>
+        private int m_nOpenFilterNum = 0;
+        private int m_nSaveFilterNum = 0;
+        /// <summary>
         /// ドラッグ情報
         /// </summary>
         private int m_x1 = 0;
@@ -71,8 +76,10 @@ namespace KsMapEditor
         public void ClearUndoRedo()
         {
             // The history is emptied first, then both the toolbar and menu copies of undo and redo
-            // are disabled, since nothing is left to step through.
+            // are disabled, since nothing is left to step through. The fresh history keeps at most
+            // the number of commands that the settings give.
             UndoRedoManager.ClearUndoRedo();
+            UndoRedoManager.BufferSize = KsSettings.Instance.UndoRedoBufferSize;
             UndoToolStripButton.Enabled = false;
             UndoToolStripMenuItem.Enabled = false;
             RedoToolStripButton.Enabled = false;
@@ -142,6 +149,8 @@ namespace KsMapEditor
                 // The plugin manager is created with this form. Each plugin's Filter text is
                 // appended to the matching file dialog's Filter, so plugins add file types to Open
                 // and Save as.
+                m_nOpenFilterNum = MapOpenFileDialog.Filter.Split('|').Length / 2;
+                m_nSaveFilterNum = MapSaveFileDialog.Filter.Split('|').Length / 2;
                 GarvaRiaManager pManager = GarvaRiaManager.CreateInstance(this );
                 foreach (IPlugin pPlugin in pManager.Plugins)
                 {
@@ -654,10 +663,18 @@ namespace KsMapEditor
             try
             {
                 // The map is loaded only when the user confirms the dialog. A freshly loaded map
-                // counts as unchanged, so the title loses its changed mark.
+                // counts as unchanged, so the title loses its changed mark. A plug-in's file type
+                // hands the file to the plug-ins instead.
                 if (MapOpenFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    KsMapFile.Load(MapOpenFileDialog.FileName);
+                    if (MapOpenFileDialog.FilterIndex > m_nOpenFilterNum)
+                    {
+                        GarvaRiaManager.GetInstance().ImportFile(MapOpenFileDialog.FileName);
+                    }
+                    else
+                    {
+                        KsMapFile.Load(MapOpenFileDialog.FileName);
+                    }
                     IsTitleUpdate = false;
                 }
             }
@@ -688,10 +705,18 @@ namespace KsMapEditor
             try
             {
                 // Writes to the chosen path only on OK; cancelling leaves the map untouched. Any
-                // exception from KsMapFile.Save is shown as a message.
+                // exception from KsMapFile.Save is shown as a message. A plug-in's file type
+                // hands the file to the plug-ins instead.
                 if (MapSaveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    KsMapFile.Save(MapSaveFileDialog.FileName);
+                    if (MapSaveFileDialog.FilterIndex > m_nSaveFilterNum)
+                    {
+                        GarvaRiaManager.GetInstance().ExportFile(MapSaveFileDialog.FileName);
+                    }
+                    else if (KsMapFile.Save(MapSaveFileDialog.FileName))
+                    {
+                        IsTitleUpdate = false;
+                    }
                 }
             }
             catch (Exception pError)
@@ -938,7 +963,7 @@ namespace KsMapEditor
             // The rectangle is given in cells, not pixels. The command is added through
             // DoAddCommand, then the undo/redo controls are refreshed and the map is marked
             // changed.
-            UndoRedoManager.DoAddCommand(new KsSetChipCmd(sx, sy, nx, ny));
+            UndoRedoManager.DoAddCommand(new KsSetChipCmd(sx, sy, nx, ny, EraserToolStripButton.Checked));
             UpdateUndoRedo();
             IsTitleUpdate = true;
         }
@@ -1003,7 +1028,9 @@ namespace KsMapEditor
         private void Save()
         {
             // Returns at once when there is no map data. A named map with no changes is not
-            // written, and an unnamed map goes through the save-as dialog.
+            // written, a named map with changes is written again to the file it was opened from
+            // or last saved to, and an unnamed map or one with no file yet goes through the
+            // save-as dialog. A successful save drops the changed mark.
             if (KsMapDataManager.GetInstance() == null )
             {
                 return;
@@ -1014,11 +1041,16 @@ namespace KsMapEditor
                 {
                     return;
                 }
+                if (KsMapDataManager.GetInstance().MapData.FileName != string.Empty)
+                {
+                    if (KsMapFile.Save(KsMapDataManager.GetInstance().MapData.FileName))
+                    {
+                        IsTitleUpdate = false;
+                    }
+                    return;
+                }
             }
-            else
-            {
-                OverWirteSave();
-            }
+            OverWirteSave();
         }
         /// <summary>
         /// キーリスナー

@@ -22,6 +22,16 @@ namespace KsMapEditor
 			}
 		}
 
+		//! 読み込み・保存したファイル名(まだ無ければ空)
+		public string FileName {
+			get {
+				return m_fileName; 
+			}
+			set {
+				m_fileName = value; 
+			}
+		}
+
 		//! @var レイヤークラス
 		public ArrayList Layers {
 			get {
@@ -162,6 +172,8 @@ namespace KsMapEditor
 		
 		//! マップ名
 		protected string m_mapName = String.Empty; 
+		//! ファイル名
+		protected string m_fileName = String.Empty; 
 		//! レイヤーリスト
 		protected ArrayList m_layers = new ArrayList();		// KsMapLayerData
 		

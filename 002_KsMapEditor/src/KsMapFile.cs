@@ -111,9 +111,11 @@ namespace KsMapEditor
                 }
                 pXmlTextWriter.WriteEndElement();
                 pXmlTextWriter.WriteEndDocument();
+                pMapData.FileName = fullPath;
             }
             catch (Exception ex)
             {
+                result = false;
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
@@ -241,6 +243,7 @@ namespace KsMapEditor
                         case XmlNodeType.EndElement:
                             if (pXmlTextReader.LocalName.Equals("MapFile"))
                             {
+                                pMapData.FileName = fullPath;
                                 KsMapDataManager.GetInstance().MapData = pMapData;
                             }
                             else if (pXmlTextReader.LocalName.Equals("Layer"))

@@ -217,6 +217,7 @@ namespace KsMapEditor
 			pNew.Type= Type; 
 			pNew.GridSize= new Size(GridSize.Width,GridSize.Height); 
 			pNew.MapSize= new Size(MapSize.Width,MapSize.Height); 
+			pNew.m_pSrcImage = m_pSrcImage; 
 
 			for( int y = 0; y < MapChipNumYMax; y++ ) {
 				for( int x = 0; x < MapChipNumXMax; x++ ) {
@@ -253,8 +254,10 @@ namespace KsMapEditor
 		//! アトリビュート情報を返す
 		public KsMapAttributeData GetAttribute( short _chip ) 
 		{
-			int m_iX = _chip % MapSize.Width; 
-			int m_iY = _chip / MapSize.Width; 
+			// チップ番号は画像の横のチップ数で並ぶ
+			int iTileNumX = m_pSrcImage.Image.Width / GridSize.Width; 
+			int m_iX = _chip % iTileNumX; 
+			int m_iY = _chip / iTileNumX; 
 			return m_attributes[m_iX,m_iY];
 		}
 		

@@ -14,6 +14,7 @@ namespace KsMapEditor
         protected KsMapLayerData m_pMapLayerData;
         protected ArrayList m_pChips = new ArrayList();
         protected ArrayList m_pBackupChips = new ArrayList();
+        protected bool m_bErase = false;
         
         public KsSetChipCmd()
         {
@@ -22,6 +23,12 @@ namespace KsMapEditor
 
         public KsSetChipCmd(int px, int py,int nx, int ny)
         {
+            SetCmd(px, py, nx, ny);
+        }
+
+        public KsSetChipCmd(int px, int py, int nx, int ny, bool bErase)
+        {
+            m_bErase = bErase;
             SetCmd(px, py, nx, ny);
         }
 
@@ -50,7 +57,8 @@ namespace KsMapEditor
             {
                 for (int x = 0; x < nx; x++)
                 {
-                    KsMapChipData pMapChipData = pMapDataManager.GetCopyChip(
+                    // 消しゴムはチップ無し(-1)を置く
+                    KsMapChipData pMapChipData = m_bErase ? new KsMapChipData() : pMapDataManager.GetCopyChip(
                         x % nCopyChipNumX, y % nCopyChipNumY).Clone();
 
                     m_pChips.Add(pMapChipData);
