@@ -31,7 +31,7 @@ namespace KsMapEditor
             // OKBtn
             // 
             this.OKBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.OKBtn.Location = new System.Drawing.Point(190, 350);
+            this.OKBtn.Location = new System.Drawing.Point(190, 380);
             this.OKBtn.Name = "OKBtn";
             this.OKBtn.Size = new System.Drawing.Size(85, 28);
             this.OKBtn.TabIndex = 1;
@@ -41,7 +41,7 @@ namespace KsMapEditor
             // CancelBtn
             // 
             this.CancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.CancelBtn.Location = new System.Drawing.Point(285, 350);
+            this.CancelBtn.Location = new System.Drawing.Point(285, 380);
             this.CancelBtn.Name = "CancelBtn";
             this.CancelBtn.Size = new System.Drawing.Size(85, 28);
             this.CancelBtn.TabIndex = 2;
@@ -51,7 +51,7 @@ namespace KsMapEditor
             // 
             this.AcceptButton = this.OKBtn;
             this.CancelButton = this.CancelBtn;
-            this.ClientSize = new System.Drawing.Size(385, 390);
+            this.ClientSize = new System.Drawing.Size(385, 420);
             this.Controls.Add(this.MainWindowOption);
             this.Controls.Add(this.OKBtn);
             this.Controls.Add(this.CancelBtn);
