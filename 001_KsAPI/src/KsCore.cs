@@ -10,9 +10,6 @@ namespace KsAPI
 	{
 		private const int SW_RESTORE = 9;
 
-		[DllImport("user32.dll", EntryPoint = "FindWindow", CharSet = CharSet.Auto)]
-		private static extern IntPtr FindWindowNative( string lpClassName, string lpWindowName );
-
 		[DllImport("user32.dll")]
 		private static extern bool ShowWindow( IntPtr hWnd, int nCmdShow );
 
@@ -22,10 +19,8 @@ namespace KsAPI
 		/// <summary>
 		/// ウインドウを探す(見つからなければIntPtr.Zero)
 		/// </summary>
-		public static IntPtr FindWindow( string className, string windowName )
-		{
-			return FindWindowNative( className, windowName );
-		}
+		[DllImport("user32.dll", CharSet = CharSet.Auto)]
+		public static extern IntPtr FindWindow( string className, string windowName );
 
 		/// <summary>
 		/// ウインドウを元のサイズに戻して前面に出す
