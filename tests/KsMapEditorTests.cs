@@ -126,6 +126,28 @@ namespace KsMapEditor.Tests
         }
 
         [Fact]
+        public void AnEmptyGridSizePicksPlacesAndDrawsNothing()
+        {
+            KsMainForm main = Editor.Reset();
+            KsMapLayerData layer = Editor.AddLayer("L", 2, 2, 4, 4);
+            layer.GridSize = System.Drawing.Size.Empty;
+            Editor.Drag(KsChipForm.GetInstance(), "ChipPictureBox", 9, 1, 9, 1);
+            Editor.Drag(main, "MapPictureBox", 1, 1, 1, 1);
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(8, 8))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
+            {
+                Editor.Call(KsChipForm.GetInstance(), "DrawSelect", g);
+                Editor.Call(main, "DrawSelect", g);
+            }
+            using (KsAttributeForm form = new KsAttributeForm())
+            {
+                Editor.Call(form, "KsAttributeForm_Load", null, EventArgs.Empty);
+                Editor.Call(form, "AttributePictureBox_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 9, 9, 0));
+            }
+            Assert.Equal(-1, layer.GetChip(0, 0).Chip);
+        }
+
+        [Fact]
         public void GridMenuTogglesTheSettingAndTheButton()
         {
             KsMainForm main = Editor.Reset();
@@ -193,6 +215,17 @@ namespace KsMapEditor.Tests
         }
 
         [Fact]
+        public void ALayersCloneKeepsItsOwnChips()
+        {
+            KsMainForm main = Editor.Reset();
+            KsMapLayerData layer = Editor.AddLayer("L", 2, 2, 4, 4);
+            KsMapLayerData clone = layer.Clone();
+            Editor.Place(main, 1, 0, 0, 0);
+            Assert.Equal(1, layer.GetChip(0, 0).Chip);
+            Assert.Equal(-1, clone.GetChip(0, 0).Chip);
+        }
+
+        [Fact]
         public void OptionsPanelShowsAndStoresTheSettings()
         {
             Editor.Reset();
@@ -243,6 +276,25 @@ namespace KsMapEditor.Tests
             Assert.Equal(new object[] { (short)3, (short)2, (short)3, (short)4, (short)5, (short)6, "扉" },
                 new object[] { back.Chip, back.Type, back.Attribute, back.Command, back.Value1, back.Value2, back.UserData });
             Assert.Equal(-1, loaded.GetChip(0, 0).Chip);
+        }
+
+        [Fact]
+        public void AMapWhoseLayerImageIsMissingStillLoads()
+        {
+            // 読み込みは画像が無いと null を渡す(ここで落ちればメッセージボックスの前に止まる)
+            new KsMapLayerData().SrcImage = null;
+            KsMainForm main = Editor.Reset();
+            KsMapLayerData layer = Editor.AddLayer("L", 2, 2, 3, 3);
+            layer.ImageName = Path.Combine(Path.GetTempPath(), "ks_no_such_image.png");
+            string path = Path.Combine(Path.GetTempPath(), "ks_map_missing_image.xml");
+            KsMapFile.SaveXml(path);
+
+            Editor.Reset();
+            Assert.True(KsMapFile.LoadXml(path));
+            KsMapLayerData loaded = KsMapDataManager.GetInstance().ActiveLayer;
+            Assert.Equal("L", loaded.LayerName);
+            Assert.Equal(0, Editor.Get<PictureBox>(KsChipForm.GetInstance(), "ChipPictureBox").Width);
+            Assert.False(Editor.Get<ToolStripMenuItem>(main, "AddAttibuteToolStripMenuItem").Enabled);
         }
 
         [Fact]

@@ -93,8 +93,9 @@ namespace KsMapEditor
                 plugin.Initialize(host);
                 return plugin;
             }
-            catch
+            catch (Exception e)
             {
+                MessageBox.Show(e.Message);
                 return null;
             }
         }

@@ -154,6 +154,7 @@ namespace KsMapEditor
             catch
             {
                 MessageBox.Show("プラグインでエラーが発生しました。");
+                return false;
             }
 
             return true;
@@ -178,6 +179,7 @@ namespace KsMapEditor
             catch
             {
                 MessageBox.Show("プラグインでエラーが発生しました。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return false;
             }
 
             return true;

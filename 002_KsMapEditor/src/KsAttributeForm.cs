@@ -106,6 +106,7 @@ namespace KsMapEditor
                     pGraphics.DrawString(attribute.ToString(), pFont, Brushes.Yellow, new PointF(i * size.Width, ((j + 1) * size.Height) - 18));
                 }
             }
+            pFont.Dispose();
 
         }
         // ペイント
@@ -134,7 +135,7 @@ namespace KsMapEditor
         // クリック時
         private void AttributePictureBox_MouseClick(object sender, MouseEventArgs e)
         {
-            if (m_pCloneData == null)
+            if (m_pCloneData == null || m_pCloneData.GridSize.IsEmpty)
             {
                 return;
             }

@@ -330,7 +330,7 @@ namespace KsMapEditor
 
             KsImage pKsImage = MapLayerData.SrcImage;
             Image image = pKsImage.Image;
-            if (image == null)
+            if (image == null || m_pMapLayerData.GridSize.IsEmpty)
             {
                 return;
             }
@@ -393,6 +393,11 @@ namespace KsMapEditor
 
         void DrawSelect(Graphics _pGraphics)
         {
+            if (m_pMapLayerData.GridSize.IsEmpty)
+            {
+                return;
+            }
+
             int x = 0;
             int y = 0;
             int w = this.m_pMapLayerData.GridSize.Width;
@@ -432,7 +437,7 @@ namespace KsMapEditor
         {
             try
             {
-                if (MapLayerData == null)
+                if (MapLayerData == null || MapLayerData.SrcImage == null)
                 {
                     ChipPictureBox.SetBounds(0, 0, 0, 0);
                     return;

@@ -113,7 +113,8 @@ namespace KsMapEditor
                 m_pMapLayerData = value;
                 // A null layer disables attribute editing and shrinks the picture box to nothing,
                 // so no map area shows. Otherwise the box takes the layer's pixel size, and the
-                // panel's AutoScroll lets it scroll.
+                // panel's AutoScroll lets it scroll; a layer without an image has no attributes
+                // to edit.
                 if (m_pMapLayerData == null)
                 {
                     AddAttibuteToolStripMenuItem.Enabled = false;
@@ -121,7 +122,7 @@ namespace KsMapEditor
                 }
                 else
                 {
-                    AddAttibuteToolStripMenuItem.Enabled = true;
+                    AddAttibuteToolStripMenuItem.Enabled = (m_pMapLayerData.SrcImage != null);
                     MapPictureBox.Width = m_pMapLayerData.Width;
                     MapPictureBox.Height = m_pMapLayerData.Height;
                 }
@@ -365,6 +366,11 @@ namespace KsMapEditor
             int sy = 0;
             int nx;
             int ny;
+            // With no grid size there are no cells to outline.
+            if (m_pMapLayerData.GridSize.IsEmpty)
+            {
+                return;
+            }
             // Defaults to one cell; both branches below overwrite these values.
             nx = m_pMapLayerData.GridSize.Width;
             ny = m_pMapLayerData.GridSize.Height;
@@ -629,8 +635,9 @@ namespace KsMapEditor
         /// <param name="e"></param>
         private void MapPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // Double-click opens the user data dialog only when a layer is current.
-            if (m_pMapLayerData != null)
+            // Double-click opens the user data dialog only when a layer with a grid size is
+            // current.
+            if (m_pMapLayerData != null && !m_pMapLayerData.GridSize.IsEmpty)
             {
                 KsUserDataForm.CreateDialog();
             }
@@ -663,19 +670,24 @@ namespace KsMapEditor
             try
             {
                 // The map is loaded only when the user confirms the dialog. A freshly loaded map
-                // counts as unchanged, so the title loses its changed mark. A plug-in's file type
-                // hands the file to the plug-ins instead.
+                // counts as unchanged, so the title loses its changed mark; a failed load keeps
+                // the current map and its mark. A plug-in's file type hands the file to the
+                // plug-ins instead.
                 if (MapOpenFileDialog.ShowDialog() == DialogResult.OK)
                 {
+                    bool bLoaded;
                     if (MapOpenFileDialog.FilterIndex > m_nOpenFilterNum)
                     {
-                        GarvaRiaManager.GetInstance().ImportFile(MapOpenFileDialog.FileName);
+                        bLoaded = GarvaRiaManager.GetInstance().ImportFile(MapOpenFileDialog.FileName);
                     }
                     else
                     {
-                        KsMapFile.Load(MapOpenFileDialog.FileName);
+                        bLoaded = KsMapFile.Load(MapOpenFileDialog.FileName);
                     }
-                    IsTitleUpdate = false;
+                    if (bLoaded)
+                    {
+                        IsTitleUpdate = false;
+                    }
                 }
             }
             catch (Exception pError)
@@ -772,7 +784,7 @@ namespace KsMapEditor
         /// <param name="e"></param>
         private void MapPictureBox_MouseUp(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Left)
+            if (e.Button == MouseButtons.Left && !m_pMapLayerData.GridSize.IsEmpty)
             {
                 // Converts the pixel corners to an inclusive cell range, which needs a current
                 // layer with a non-zero grid size. Example with 32 px cells and corners x=20 and
@@ -835,7 +847,7 @@ namespace KsMapEditor
         private void UserDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Same guard as the double-click handler.
-            if (m_pMapLayerData != null )
+            if (m_pMapLayerData != null && !m_pMapLayerData.GridSize.IsEmpty)
             {
                 KsUserDataForm.CreateDialog();
             }

@@ -280,6 +280,7 @@ namespace KsMapEditor
             }
             catch (Exception ex)
             {
+                result = false;
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally

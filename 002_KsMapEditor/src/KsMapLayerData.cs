@@ -110,6 +110,10 @@ namespace KsMapEditor
 			}
 			set {
 				m_pSrcImage = value;
+				// 画像が読めなかったレイヤーはチップ無し
+				if ( m_pSrcImage == null ) {
+					return; 
+				}
 
 				int iTileNumX = m_pSrcImage.Image.Width / GridSize.Width; 
 				int iTileNumY = m_pSrcImage.Image.Height / GridSize.Height; 
@@ -222,7 +226,7 @@ namespace KsMapEditor
 			for( int y = 0; y < MapChipNumYMax; y++ ) {
 				for( int x = 0; x < MapChipNumXMax; x++ ) {
 					pNew.m_attributes[x,y] = m_attributes[x,y].Clone(); 
-					pNew.m_chips[x,y] = m_chips[x,y]; 
+					pNew.m_chips[x,y] = m_chips[x,y].Clone(); 
 				}
 			}
 
@@ -406,8 +410,16 @@ namespace KsMapEditor
 			m_pOffscreen.Draw( _pGraphics );
 		}
 		
+		//! チップイメージとオフスクリーンイメージの解放(元画像はクローンと共有するので解放しない)
 		public void Dispose()
 		{
+			foreach( Bitmap pBitmap in m_pChipImages ) {
+				pBitmap.Dispose(); 
+			}
+			m_pChipImages.Clear(); 
+			if ( m_pOffscreen != null ) {
+				m_pOffscreen.Dispose(); 
+			}
 		}
 	}
 }

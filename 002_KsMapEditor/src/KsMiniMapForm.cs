@@ -107,7 +107,7 @@ namespace KsMapEditor
         // ペイント
         private void MipMapPictureBox_Paint(object sender, PaintEventArgs e)
         {
-            if (m_pMapLayerData == null)
+            if (m_pMapLayerData == null || m_pMapLayerData.Offscreen == null)
             {
                 return;
             }

@@ -306,8 +306,20 @@ namespace KsMapEditor
 
             FileStream pStream = new FileStream(pPath, FileMode.Open, FileAccess.Read );
             XmlSerializer pFormatter = new XmlSerializer(typeof(KsSettings));
-            Object pObj = pFormatter.Deserialize( pStream );
-            pStream.Close();
+            Object pObj = null;
+            try
+            {
+                pObj = pFormatter.Deserialize( pStream );
+            }
+            catch (InvalidOperationException)
+            {
+                // 読めない設定ファイルは使わず、既定の設定のままにする(終了時に書き直される)
+                return false;
+            }
+            finally
+            {
+                pStream.Close();
+            }
 
             Instance = (KsSettings)pObj;
 
@@ -344,8 +356,15 @@ namespace KsMapEditor
 
             FileStream pStream = new FileStream( pPath, FileMode.Open, FileAccess.Read );
             XmlSerializer pFormatter = new XmlSerializer(typeof(KsSettings));
-            Object pObj = pFormatter.Deserialize( pStream );
-            pStream.Close();
+            Object pObj = null;
+            try
+            {
+                pObj = pFormatter.Deserialize( pStream );
+            }
+            finally
+            {
+                pStream.Close();
+            }
 
             Instance = (KsSettings)pObj;
 
@@ -384,10 +403,15 @@ namespace KsMapEditor
                 return false;
             }
             MemoryStream pStream = new MemoryStream(pbtBuf, false );
-            Instance = (KsSettings)pFormatter.Deserialize(pStream);
-            pStream.Close();
-
-            pKey.Close();
+            try
+            {
+                Instance = (KsSettings)pFormatter.Deserialize(pStream);
+            }
+            finally
+            {
+                pStream.Close();
+                pKey.Close();
+            }
 
             return true;
         }

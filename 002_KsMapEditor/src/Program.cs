@@ -21,6 +21,8 @@ namespace KsMapEditor
 				Application.EnableVisualStyles();
 				Application.SetCompatibleTextRenderingDefault(false);
 				Application.Run(KsMainForm.CreateInstance());
+				// 終了までミューテックスを回収させない
+				GC.KeepAlive(mut);
 
             	
 			} else {

@@ -28,8 +28,8 @@ namespace GarvaRia
 		{
 			get
 			{
-				//このアセンブリのバージョン
-				System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
+				//プラグインのアセンブリのバージョン
+				System.Reflection.Assembly asm = GetType().Assembly;
 				//バージョンの取得
 				System.Version version = asm.GetName().Version;
 

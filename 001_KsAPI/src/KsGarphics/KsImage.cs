@@ -111,7 +111,10 @@ namespace KsAPI.KsGarphics
 				System.Windows.Forms.MessageBox.Show( ex.Message );
 			}
 			if(pImage == null){	return null;	}
-			return new KsImage(pImage);
+			// 複製したので読み込んだ画像(とファイル)はすぐに解放する
+			KsImage pKsImage = new KsImage(pImage);
+			pImage.Dispose();
+			return pKsImage;
 		}
 
 
@@ -171,7 +174,9 @@ namespace KsAPI.KsGarphics
 		public void Clear(System.Drawing.Color color)
 		{
 			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage( m_pImage );
-			graphics.FillRectangle( new System.Drawing.SolidBrush(color), 0, 0, m_pImage.Width, m_pImage.Height );
+			System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(color);
+			graphics.FillRectangle( brush, 0, 0, m_pImage.Width, m_pImage.Height );
+			brush.Dispose();
 			graphics.Dispose();
 		}
 
@@ -306,7 +311,9 @@ namespace KsAPI.KsGarphics
 			Graphics g = Graphics.FromImage( bmp );
 
 			// クリア
-			g.FillRectangle( new SolidBrush( Color.FromArgb(0, Color.White) ), 0, 0, bmp.Width, bmp.Height );
+			SolidBrush brush = new SolidBrush( Color.FromArgb(0, Color.White) );
+			g.FillRectangle( brush, 0, 0, bmp.Width, bmp.Height );
+			brush.Dispose();
 
 			// 部分的な画像を描画する
 			g.DrawImage( pImage, new Rectangle(0, 0, w, h), new Rectangle(x, y, w, h), System.Drawing.GraphicsUnit.Pixel );
@@ -328,7 +335,9 @@ namespace KsAPI.KsGarphics
 			// them; a color with alpha 0 would otherwise leave the image unchanged.
 			System.Drawing.Drawing2D.CompositingMode mode = pGraphics.CompositingMode;
 			pGraphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy; 
-			pGraphics.FillRectangle( new System.Drawing.SolidBrush(color), 0, 0, pTarget.Width, pTarget.Height );
+			System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(color);
+			pGraphics.FillRectangle( brush, 0, 0, pTarget.Width, pTarget.Height );
+			brush.Dispose();
 			pGraphics.CompositingMode = mode;
 
 			pGraphics.Dispose();
