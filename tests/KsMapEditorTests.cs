@@ -241,7 +241,7 @@ namespace KsMapEditor.Tests
                 Editor.Get<Button>(panel, "GridLineColorBtn").BackColor = System.Drawing.Color.Navy;
                 Editor.Get<ComboBox>(panel, "GridLineStyleComboBox").SelectedIndex = 2;
                 Editor.Get<Button>(panel, "SelectBrushColorBtn").BackColor = System.Drawing.Color.Orange;
-                Editor.Get<Button>(panel, "button1").BackColor = System.Drawing.Color.Black;
+                Editor.Get<Button>(panel, "ClearColorBtn").BackColor = System.Drawing.Color.Black;
                 Editor.Call(form, "OKBtn_Click", null, EventArgs.Empty);
             }
             Assert.Equal(System.Drawing.Color.Navy.ToArgb(), setting.GridPen.Color.ToArgb());
@@ -294,7 +294,7 @@ namespace KsMapEditor.Tests
             KsMapLayerData loaded = KsMapDataManager.GetInstance().ActiveLayer;
             Assert.Equal("L", loaded.LayerName);
             Assert.Equal(0, Editor.Get<PictureBox>(KsChipForm.GetInstance(), "ChipPictureBox").Width);
-            Assert.False(Editor.Get<ToolStripMenuItem>(main, "AddAttibuteToolStripMenuItem").Enabled);
+            Assert.False(Editor.Get<ToolStripMenuItem>(main, "AddAttributeToolStripMenuItem").Enabled);
         }
 
         [Fact]

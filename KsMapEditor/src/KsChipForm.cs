@@ -26,7 +26,7 @@ namespace KsMapEditor
         /// </summary>
         private void InitializeComponent()
         {
-            this.SeletChipLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.SelectChipLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.ChipStatus = new System.Windows.Forms.StatusStrip();
             this.ChipPictureBox = new System.Windows.Forms.PictureBox();
             this.ChipPanel = new System.Windows.Forms.Panel();
@@ -36,23 +36,23 @@ namespace KsMapEditor
             this.ChipPanel.SuspendLayout();
             this.SuspendLayout();
             // 
-            // SeletChipLabel
+            // SelectChipLabel
             // 
-            this.SeletChipLabel.AutoSize = false;
-            this.SeletChipLabel.BackColor = System.Drawing.SystemColors.Control;
-            this.SeletChipLabel.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Top) 
+            this.SelectChipLabel.AutoSize = false;
+            this.SelectChipLabel.BackColor = System.Drawing.SystemColors.Control;
+            this.SelectChipLabel.BorderSides = ((System.Windows.Forms.ToolStripStatusLabelBorderSides)((((System.Windows.Forms.ToolStripStatusLabelBorderSides.Left | System.Windows.Forms.ToolStripStatusLabelBorderSides.Top) 
             | System.Windows.Forms.ToolStripStatusLabelBorderSides.Right) 
             | System.Windows.Forms.ToolStripStatusLabelBorderSides.Bottom)));
-            this.SeletChipLabel.Margin = new System.Windows.Forms.Padding(0, 2, 0, 2);
-            this.SeletChipLabel.Name = "SeletChipLabel";
-            this.SeletChipLabel.Size = new System.Drawing.Size(80, 18);
-            this.SeletChipLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.SelectChipLabel.Margin = new System.Windows.Forms.Padding(0, 2, 0, 2);
+            this.SelectChipLabel.Name = "SelectChipLabel";
+            this.SelectChipLabel.Size = new System.Drawing.Size(80, 18);
+            this.SelectChipLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // ChipStatus
             // 
             this.ChipStatus.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ChipInfoLabel,
-            this.SeletChipLabel});
+            this.SelectChipLabel});
             this.ChipStatus.Location = new System.Drawing.Point(0, 200);
             this.ChipStatus.Name = "ChipStatus";
             this.ChipStatus.Size = new System.Drawing.Size(192, 22);
@@ -109,8 +109,8 @@ namespace KsMapEditor
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "チップ選択";
-            this.Resize += new System.EventHandler(this.KsImageForm_Resize);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.KsImageForm_FormClosing);
+            this.Resize += new System.EventHandler(this.KsChipForm_Resize);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.KsChipForm_FormClosing);
             this.Load += new System.EventHandler(this.KsChipForm_Load);
             this.ChipStatus.ResumeLayout(false);
             this.ChipStatus.PerformLayout();
@@ -124,7 +124,7 @@ namespace KsMapEditor
         #endregion
 
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ToolStripStatusLabel SeletChipLabel;
+        private System.Windows.Forms.ToolStripStatusLabel SelectChipLabel;
         private System.Windows.Forms.StatusStrip ChipStatus;
         private System.Windows.Forms.PictureBox ChipPictureBox;
         private System.Windows.Forms.Panel ChipPanel;
@@ -201,10 +201,10 @@ namespace KsMapEditor
     
         #region create window
 
-        public static void Create(Form pParentFrom)
+        public static void Create(Form pParentForm)
         {
             KsChipForm pForm = CreateInstance();
-            pForm.m_pParentForm = pParentFrom;
+            pForm.m_pParentForm = pParentForm;
             pForm.Show();
         }
         #endregion
@@ -223,7 +223,7 @@ namespace KsMapEditor
             this.Location = new Point(x, y);
         }
 
-        private void KsImageForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void KsChipForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing && m_pParentForm != null)
             {
@@ -233,7 +233,7 @@ namespace KsMapEditor
             }
         }
 
-        private void KsImageForm_Resize(object sender, EventArgs e)
+        private void KsChipForm_Resize(object sender, EventArgs e)
         {
             UpdateImage();
         }

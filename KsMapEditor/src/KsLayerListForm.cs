@@ -134,10 +134,10 @@ namespace KsMapEditor
 
         #region create window
 
-        public static void Create(Form pParentFrom)
+        public static void Create(Form pParentForm)
         {
             KsLayerListForm pForm = CreateInstance();
-            pForm.m_pParentForm = pParentFrom;
+            pForm.m_pParentForm = pParentForm;
             pForm.Show();
         }
 

@@ -33,7 +33,7 @@ namespace KsMapEditor
             this.OverWriteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.EditToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.AddAttibuteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.AddAttributeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.EraserToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
@@ -147,7 +147,7 @@ namespace KsMapEditor
             // 
             this.EditToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.AddLayerToolStripMenuItem,
-            this.AddAttibuteToolStripMenuItem,
+            this.AddAttributeToolStripMenuItem,
             this.EraserToolStripMenuItem,
             this.toolStripSeparator7,
             this.UndoToolStripMenuItem,
@@ -160,13 +160,13 @@ namespace KsMapEditor
             this.EditToolStripMenuItem.Size = new System.Drawing.Size(75, 27);
             this.EditToolStripMenuItem.Text = "編集(&E)";
             // 
-            // AddAttibuteToolStripMenuItem
+            // AddAttributeToolStripMenuItem
             // 
-            this.AddAttibuteToolStripMenuItem.Enabled = false;
-            this.AddAttibuteToolStripMenuItem.Name = "AddAttibuteToolStripMenuItem";
-            this.AddAttibuteToolStripMenuItem.Size = new System.Drawing.Size(320, 28);
-            this.AddAttibuteToolStripMenuItem.Text = "現在のレイヤーにチップ属性を設定";
-            this.AddAttibuteToolStripMenuItem.Click += new System.EventHandler(this.AddAttibuteToolStripMenuItem_Click);
+            this.AddAttributeToolStripMenuItem.Enabled = false;
+            this.AddAttributeToolStripMenuItem.Name = "AddAttributeToolStripMenuItem";
+            this.AddAttributeToolStripMenuItem.Size = new System.Drawing.Size(320, 28);
+            this.AddAttributeToolStripMenuItem.Text = "現在のレイヤーにチップ属性を設定";
+            this.AddAttributeToolStripMenuItem.Click += new System.EventHandler(this.AddAttributeToolStripMenuItem_Click);
             // 
             // EraserToolStripMenuItem
             // 
@@ -725,7 +725,7 @@ namespace KsMapEditor
         private System.Windows.Forms.ToolStripMenuItem LayerListToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ChipDataToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem UserDataToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem AddAttibuteToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem AddAttributeToolStripMenuItem;
         private System.Windows.Forms.OpenFileDialog MapOpenFileDialog;
         private System.Windows.Forms.SaveFileDialog MapSaveFileDialog;
         private System.Windows.Forms.Panel panel1;

@@ -117,12 +117,12 @@ namespace KsMapEditor
                 // to edit.
                 if (m_pMapLayerData == null)
                 {
-                    AddAttibuteToolStripMenuItem.Enabled = false;
+                    AddAttributeToolStripMenuItem.Enabled = false;
                     MapPictureBox.SetBounds(0, 0, 0, 0);
                 }
                 else
                 {
-                    AddAttibuteToolStripMenuItem.Enabled = (m_pMapLayerData.SrcImage != null);
+                    AddAttributeToolStripMenuItem.Enabled = (m_pMapLayerData.SrcImage != null);
                     MapPictureBox.Width = m_pMapLayerData.Width;
                     MapPictureBox.Height = m_pMapLayerData.Height;
                 }
@@ -647,7 +647,7 @@ namespace KsMapEditor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void AddAttibuteToolStripMenuItem_Click(object sender, EventArgs e)
+        private void AddAttributeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             KsAttributeForm.CreateDialog();
         }
@@ -712,7 +712,7 @@ namespace KsMapEditor
         /// <summary>
         /// 名前を付けて保存
         /// </summary>
-        private void OverWirteSave()
+        private void OverWriteSave()
         {
             try
             {
@@ -747,7 +747,7 @@ namespace KsMapEditor
         /// <param name="e"></param>
         private void OverWriteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OverWirteSave();
+            OverWriteSave();
         }
         /// <summary>
         /// マップチップでクリックしたら
@@ -1062,7 +1062,7 @@ namespace KsMapEditor
                     return;
                 }
             }
-            OverWirteSave();
+            OverWriteSave();
         }
         /// <summary>
         /// キーリスナー

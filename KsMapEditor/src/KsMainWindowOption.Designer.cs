@@ -42,7 +42,7 @@ namespace KsMapEditor
             this.label5 = new System.Windows.Forms.Label();
             this.SelectColorDialog = new System.Windows.Forms.ColorDialog();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.ClearColorBtn = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -184,7 +184,7 @@ namespace KsMapEditor
             // 
             // groupBox3
             // 
-            this.groupBox3.Controls.Add(this.button1);
+            this.groupBox3.Controls.Add(this.ClearColorBtn);
             this.groupBox3.Controls.Add(this.label7);
             this.groupBox3.Location = new System.Drawing.Point(16, 276);
             this.groupBox3.Name = "groupBox3";
@@ -193,16 +193,16 @@ namespace KsMapEditor
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "画面";
             // 
-            // button1
+            // ClearColorBtn
             // 
-            this.button1.BackColor = System.Drawing.Color.SteelBlue;
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Location = new System.Drawing.Point(161, 18);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(121, 23);
-            this.button1.TabIndex = 3;
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.ClearColorBtn.BackColor = System.Drawing.Color.SteelBlue;
+            this.ClearColorBtn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.ClearColorBtn.Location = new System.Drawing.Point(161, 18);
+            this.ClearColorBtn.Name = "ClearColorBtn";
+            this.ClearColorBtn.Size = new System.Drawing.Size(121, 23);
+            this.ClearColorBtn.TabIndex = 3;
+            this.ClearColorBtn.UseVisualStyleBackColor = false;
+            this.ClearColorBtn.Click += new System.EventHandler(this.ClearColorBtn_Click);
             // 
             // label7
             // 
@@ -249,7 +249,7 @@ namespace KsMapEditor
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.ColorDialog SelectColorDialog;
         private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button ClearColorBtn;
         private System.Windows.Forms.Label label7;
     }
 }

@@ -24,7 +24,7 @@ namespace KsMapEditor
             SelectLineColorBtn.BackColor = Color.FromArgb(255, pSetting.SelectPen.Color);
             SelectLineStyleComboBox.SelectedIndex = Math.Max(Array.IndexOf(s_pDashStyles, pSetting.SelectPen.DashStyle), 0);
             SelectBrushColorBtn.BackColor = Color.FromArgb(255, pSetting.SelectBrush.Color);
-            button1.BackColor = Color.FromArgb(255, pSetting.ClearBrush.Color);
+            ClearColorBtn.BackColor = Color.FromArgb(255, pSetting.ClearBrush.Color);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace KsMapEditor
             pSetting.SelectPen.Color = SelectLineColorBtn.BackColor;
             pSetting.SelectPen.DashStyle = s_pDashStyles[SelectLineStyleComboBox.SelectedIndex];
             pSetting.SelectBrush.Color = Color.FromArgb(pSetting.SelectBrush.Color.A, SelectBrushColorBtn.BackColor);
-            pSetting.ClearBrush.Color = Color.FromArgb(pSetting.ClearBrush.Color.A, button1.BackColor);
+            pSetting.ClearBrush.Color = Color.FromArgb(pSetting.ClearBrush.Color.A, ClearColorBtn.BackColor);
         }
 
         // 色を選んでボタンに表示する
@@ -68,9 +68,9 @@ namespace KsMapEditor
             SelectColor(SelectBrushColorBtn);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void ClearColorBtn_Click(object sender, EventArgs e)
         {
-            SelectColor(button1);
+            SelectColor(ClearColorBtn);
         }
         #endregion
 

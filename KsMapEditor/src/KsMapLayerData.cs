@@ -260,9 +260,9 @@ namespace KsMapEditor
 		{
 			// チップ番号は画像の横のチップ数で並ぶ
 			int iTileNumX = m_pSrcImage.Image.Width / GridSize.Width; 
-			int m_iX = _chip % iTileNumX; 
-			int m_iY = _chip / iTileNumX; 
-			return m_attributes[m_iX,m_iY];
+			int iX = _chip % iTileNumX; 
+			int iY = _chip / iTileNumX; 
+			return m_attributes[iX,iY];
 		}
 		
 		//! @fn　public KsMapChipData GetChip( int _mapX, int _mapY )
@@ -305,9 +305,9 @@ namespace KsMapEditor
 				return; 
 			}
 
-			int m_iTextureNumX = m_pSrcImage.Image.Width / GridSize.Width;  
-			int m_chipU = _chip % m_iTextureNumX; 
-			int m_chipV = _chip / m_iTextureNumX; 
+			int iTextureNumX = m_pSrcImage.Image.Width / GridSize.Width;  
+			int iChipU = _chip % iTextureNumX; 
+			int iChipV = _chip / iTextureNumX; 
 		
 			m_chips[_mapX,_mapY].Chip = _chip; 
 

@@ -15,28 +15,28 @@ namespace KsMapEditor
 
         private void InitializeComponent()
         {
-            this.MipMapPictureBox = new System.Windows.Forms.PictureBox();
-            ((System.ComponentModel.ISupportInitialize)(this.MipMapPictureBox)).BeginInit();
+            this.MiniMapPictureBox = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.MiniMapPictureBox)).BeginInit();
             this.SuspendLayout();
             // 
-            // MipMapPictureBox
+            // MiniMapPictureBox
             // 
-            this.MipMapPictureBox.BackColor = System.Drawing.Color.SteelBlue;
-            this.MipMapPictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.MipMapPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.MipMapPictureBox.Location = new System.Drawing.Point(6, 6);
-            this.MipMapPictureBox.Name = "MipMapPictureBox";
-            this.MipMapPictureBox.Size = new System.Drawing.Size(200, 200);
-            this.MipMapPictureBox.TabIndex = 0;
-            this.MipMapPictureBox.TabStop = false;
-            this.MipMapPictureBox.Paint += new System.Windows.Forms.PaintEventHandler(this.MipMapPictureBox_Paint);
+            this.MiniMapPictureBox.BackColor = System.Drawing.Color.SteelBlue;
+            this.MiniMapPictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.MiniMapPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MiniMapPictureBox.Location = new System.Drawing.Point(6, 6);
+            this.MiniMapPictureBox.Name = "MiniMapPictureBox";
+            this.MiniMapPictureBox.Size = new System.Drawing.Size(200, 200);
+            this.MiniMapPictureBox.TabIndex = 0;
+            this.MiniMapPictureBox.TabStop = false;
+            this.MiniMapPictureBox.Paint += new System.Windows.Forms.PaintEventHandler(this.MiniMapPictureBox_Paint);
             // 
             // KsMiniMapForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(212, 212);
-            this.Controls.Add(this.MipMapPictureBox);
+            this.Controls.Add(this.MiniMapPictureBox);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -47,10 +47,10 @@ namespace KsMapEditor
             this.Text = "ミニマップ";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.KsMiniMapForm_FormClosing);
             this.Load += new System.EventHandler(this.KsMiniMapForm_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.MipMapPictureBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MiniMapPictureBox)).EndInit();
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.PictureBox MipMapPictureBox;
+        private System.Windows.Forms.PictureBox MiniMapPictureBox;
     }
 }

@@ -75,11 +75,11 @@ namespace KsMapEditor
 
         }
 
-        public static void Create(Form pParentFrom)
+        public static void Create(Form pParentForm)
         {
 
             KsMiniMapForm form = CreateInstance();
-            form.m_pParentForm = pParentFrom;
+            form.m_pParentForm = pParentForm;
             form.Show();
 
         }
@@ -102,10 +102,10 @@ namespace KsMapEditor
         // 再描画登録
         public void RePaint()
         {
-            MipMapPictureBox.Invalidate();
+            MiniMapPictureBox.Invalidate();
         }
         // ペイント
-        private void MipMapPictureBox_Paint(object sender, PaintEventArgs e)
+        private void MiniMapPictureBox_Paint(object sender, PaintEventArgs e)
         {
             if (m_pMapLayerData == null || m_pMapLayerData.Offscreen == null)
             {
@@ -117,8 +117,8 @@ namespace KsMapEditor
 
                     e.Graphics.DrawImage(
                      m_pMapLayerData.Offscreen.Image,
-                     new Rectangle(0, 0, MipMapPictureBox.Width, 	// x,y,width,height
-                         MipMapPictureBox.Height),
+                     new Rectangle(0, 0, MiniMapPictureBox.Width, 	// x,y,width,height
+                         MiniMapPictureBox.Height),
                      0, 0,
                      m_pMapLayerData.Offscreen.Image.Width,
                      m_pMapLayerData.Offscreen.Image.Height,

@@ -107,10 +107,10 @@ namespace KsMapEditor
 
         #region create window
 
-        public static void Create(Form pParentFrom)
+        public static void Create(Form pParentForm)
         {
             KsPropertyForm pForm = CreateInstance();
-            pForm.m_pParentForm = pParentFrom;
+            pForm.m_pParentForm = pParentForm;
             pForm.Show();
         }
 

@@ -123,7 +123,7 @@ namespace KsMapEditor
 
         private KsMainWindowSetting m_pMainWndSetting = new KsMainWindowSetting();
         private KsChipWindowSetting m_pChipWndSetting = new KsChipWindowSetting();
-        private int m_sUndoRedoBufferSize = 32;
+        private int m_nUndoRedoBufferSize = 32;
 
         #region アクセスメソッド
         // メインウインドウ設定
@@ -283,11 +283,11 @@ namespace KsMapEditor
         {
             get
             {
-                return m_sUndoRedoBufferSize;
+                return m_nUndoRedoBufferSize;
             }
             set
             {
-                m_sUndoRedoBufferSize = value;
+                m_nUndoRedoBufferSize = value;
             }
         }
 
