@@ -29,11 +29,7 @@ namespace GarvaRia
 			get
 			{
 				//プラグインのアセンブリのバージョン
-				System.Reflection.Assembly asm = GetType().Assembly;
-				//バージョンの取得
-				System.Version version = asm.GetName().Version;
-
-				return version.ToString();
+				return GetType().Assembly.GetName().Version.ToString();
 			}
 		}
 

@@ -132,9 +132,7 @@ namespace KsMapEditor
         {
             get
             {
-                string path = Application.StartupPath;
-                path = Path.Combine(path, pluginDirectoryName);
-                return path;
+                return Path.Combine(Application.StartupPath, pluginDirectoryName);
             }
         }
 

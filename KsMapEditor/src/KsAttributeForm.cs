@@ -58,9 +58,7 @@ namespace KsMapEditor
                 return;
             }
 
-            KsMapLayerData pMapLayerData = m_pMapLayerData;
-
-            Size size = pMapLayerData.GridSize;
+            Size size = m_pMapLayerData.GridSize;
             if (size.IsEmpty)
             {
                 // グリッドが設定されていないときは、マスク表示しない

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using KsAPI.KsGarphics;
 using System.Drawing.Drawing2D;
 
 namespace KsMapEditor
@@ -269,8 +268,7 @@ namespace KsMapEditor
                 return;
             }
 
-            KsImage pKsImage = MapLayerData.SrcImage;
-            Image image = pKsImage.Image;
+            Image image = MapLayerData.SrcImage.Image;
             if (image == null)
             {
                 return;
@@ -305,8 +303,7 @@ namespace KsMapEditor
                 return;
             }
 
-            KsImage pKsImage = MapLayerData.SrcImage;
-            Image image = pKsImage.Image;
+            Image image = MapLayerData.SrcImage.Image;
             if (image == null)
             {
                 return;
@@ -328,8 +325,7 @@ namespace KsMapEditor
                 return;
             }
 
-            KsImage pKsImage = MapLayerData.SrcImage;
-            Image image = pKsImage.Image;
+            Image image = MapLayerData.SrcImage.Image;
             if (image == null || m_pMapLayerData.GridSize.IsEmpty)
             {
                 return;
@@ -443,8 +439,7 @@ namespace KsMapEditor
                     return;
                 }
 
-                KsImage pKsImage = MapLayerData.SrcImage;
-                Image image = pKsImage.Image;
+                Image image = MapLayerData.SrcImage.Image;
                 if (image == null)
                 {
                     return;

@@ -398,8 +398,8 @@ namespace KsMapEditor
                 // sx=0 and width 64+32=96, which is three cells.
                 sx = Math.Min(m_x1, m_x2);
                 sy = Math.Min(m_y1, m_y2);
-                nx = (int)(Math.Abs(m_x1 - m_x2) + m_pMapLayerData.GridSize.Width);
-                ny = (int)(Math.Abs(m_y1 - m_y2) + m_pMapLayerData.GridSize.Height);
+                nx = Math.Abs(m_x1 - m_x2) + m_pMapLayerData.GridSize.Width;
+                ny = Math.Abs(m_y1 - m_y2) + m_pMapLayerData.GridSize.Height;
             }
             // The fill is drawn first and the outline second, using the configured brush and pen,
             // so the border stays visible over the fill.
@@ -794,8 +794,8 @@ namespace KsMapEditor
                 int nMinY = Math.Min(m_y1, m_y2) / m_pMapLayerData.GridSize.Height;
                 int nMaxX = Math.Max(m_x1, m_x2) / m_pMapLayerData.GridSize.Width + 1;
                 int nMaxY = Math.Max(m_y1, m_y2) / m_pMapLayerData.GridSize.Height + 1;
-                int nWidth = (int)(nMaxX - nMinX );
-                int nHeight = (int)(nMaxY - nMinY );
+                int nWidth = nMaxX - nMinX;
+                int nHeight = nMaxY - nMinY;
                 // Placement goes through the undo manager, then both the main map and the minimap
                 // are repainted.
                 SetChipCmd(nMinX, nMinY, nWidth, nHeight);

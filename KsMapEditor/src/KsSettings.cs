@@ -440,8 +440,7 @@ namespace KsMapEditor
         /// </summary>
         private static string GetSettingPath()
         {
-            string pPath = Application.StartupPath + @"\" + Application.ProductName + ".config";
-            return pPath;
+            return Application.StartupPath + @"\" + Application.ProductName + ".config";
         }
 
         /// <summary>
@@ -449,8 +448,7 @@ namespace KsMapEditor
         /// </summary>
         private static RegistryKey GetSettingRegistry()
         {
-            RegistryKey pKey = Registry.CurrentUser.CreateSubKey("Software\\" + Application.CompanyName + "\\" + Application.ProductName);
-            return pKey;
+            return Registry.CurrentUser.CreateSubKey("Software\\" + Application.CompanyName + "\\" + Application.ProductName);
         }
     }
     #endregion

@@ -47,7 +47,6 @@ namespace KsAPI.KsGarphics
 					// Lower-casing makes the extension test case-insensitive, so "PHOTO.JPG" gives
 					// ".jpg" and is accepted.
 					string strExt  = Path.GetExtension(_fullPath).ToLower();
-					string strName = Path.GetFileName(_fullPath);
 
 					// The existence check comes first, so a missing file with an unsupported
 					// extension is reported as missing.
@@ -87,7 +86,6 @@ namespace KsAPI.KsGarphics
 			try
 			{
 				string strExt  = Path.GetExtension(_fullPath).ToLower();
-				string strName = Path.GetFileName(_fullPath);
 
 				if(!System.IO.File.Exists(_fullPath)) 
 				{
@@ -195,7 +193,7 @@ namespace KsAPI.KsGarphics
 		{
 			System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage( m_pImage );
 			
-			graphics.DrawImage( (System.Drawing.Image)pSrc.Image, new System.Drawing.Rectangle(px, py, w, h), new System.Drawing.Rectangle(x, y, w, h), System.Drawing.GraphicsUnit.Pixel );
+			graphics.DrawImage( pSrc.Image, new System.Drawing.Rectangle(px, py, w, h), new System.Drawing.Rectangle(x, y, w, h), System.Drawing.GraphicsUnit.Pixel );
 			graphics.Dispose();
 		}
 		// ロック用
@@ -214,7 +212,7 @@ namespace KsAPI.KsGarphics
 		}
 		public void LockCopy( System.Drawing.Image pImage, int px, int py, int x, int y, int w, int h )
 		{
-			m_pGraphics.DrawImage( (System.Drawing.Image)pImage, new System.Drawing.Rectangle(px, py, w, h),
+			m_pGraphics.DrawImage( pImage, new System.Drawing.Rectangle(px, py, w, h),
 				new System.Drawing.Rectangle(x, y, w, h),
 				System.Drawing.GraphicsUnit.Pixel );
 		}
@@ -238,7 +236,7 @@ namespace KsAPI.KsGarphics
 		}
 		public void Draw( Graphics g, float x, float y )
 		{
-			g.DrawImage( m_pImage, x, y, (float)m_pImage.Width, (float)m_pImage.Height );
+			g.DrawImage( m_pImage, x, y, m_pImage.Width, m_pImage.Height );
 		}
 		public void Draw(Graphics g, Point pos)
 		{
@@ -246,7 +244,7 @@ namespace KsAPI.KsGarphics
 		}
 		public void Draw(Graphics g, PointF pos)
 		{
-			g.DrawImage(m_pImage, pos.X, pos.Y, (float)m_pImage.Width, (float)m_pImage.Height);
+			g.DrawImage(m_pImage, pos.X, pos.Y, m_pImage.Width, m_pImage.Height);
 		}
 		public void Draw( Graphics g, int x, int y, ksFlipType flipType )
 		{
